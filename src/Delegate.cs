@@ -22,7 +22,7 @@ namespace MosariZer
 
     // GUIOpt
 
-    public delegate void Delegate_GUIOpt(string zustand, object[] parameters);
+    public delegate void Delegate_GUIOpt(string zustand, object[] parameters = null);
 
     /// <summary>
     /// Supplies the file extensions that the options screen accepts.

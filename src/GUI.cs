@@ -120,7 +120,7 @@ namespace MosariZer
 		/// shows a box and returns "...". A null parameter list with markers shows a box and
 		/// returns the unfilled text.
 		/// </summary>
-		public string GetMessage(bool GUI, int LangID, int MessID, object[] parameter)
+		public string GetMessage(bool GUI, int LangID, int MessID, object[] parameter = null)
 		{
 			int count = 0, pos;
 
