@@ -145,11 +145,12 @@ namespace MosariZer
 			// An empty array, not null, tells the main form that the list is empty.
 			string[] array = new string[lb_tiles.Items.Count];
 			SetFileListCallBack( array );
-			InfoCallBack(IFO.GetMessage( false, LangID, 14, null ));  //Messages.txt $14$
+			InfoCallBack(IFO.GetMessage( false, LangID, 24, null ));  //Messages.txt $24$
 		}
 		#region language selection
 		public void set_language(int lid, string filename)
 		{
+			LangID = lid;
 			IFO.LoadMessages(filename);
 			this.Text = IFO.GetMessage( true, lid, 43, null );  //GUI.txt $43$
 			b_AddFile.Text = IFO.GetMessage( true, lid, 44, null );  //GUI.txt $44$

@@ -300,6 +300,7 @@ namespace MosariZer
 		/// </summary>
 		public void set_language(int lid, string filename)
 		{
+			LangID = lid;
 			IFO.LoadMessages(filename);
 			this.Text = IFO.GetMessage( true, lid, 51, null );  //GUI.txt $51$
 			

@@ -55,11 +55,19 @@ namespace MosariZer.Tests
         {
             var boxes = new List<string>();
             var timer = new Timer { Interval = 100 };
+            Form seen = null;
+            int ticks = 0;
             timer.Tick += (s, e) =>
             {
                 Form top = Application.OpenForms[Application.OpenForms.Count - 1];
-                if (!top.Modal || top.AcceptButton == null)
+                if (!top.Modal || top.AcceptButton == null || !top.Visible)
                     return;
+                // A dialog pressed before Mono has fully shown it can hang: wait three ticks.
+                ticks = top == seen ? ticks + 1 : 0;
+                seen = top;
+                if (ticks < 3)
+                    return;
+                seen = null;
                 timer.Stop();
                 FieldInfo text = top.GetType().GetField("msgbox_text", All);
                 if (text != null)
@@ -74,11 +82,11 @@ namespace MosariZer.Tests
         }
 
         /// <summary>Sets a file dialog's answer and clicks the handler that opens it.</summary>
-        public static List<string> Pick(Main m, string dialog, string file, string handler)
+        public static List<string> Pick(object form, string dialog, string file, string handler)
         {
-            object d = Get<object>(m, dialog);
+            object d = Get<object>(form, dialog);
             d.GetType().GetProperty(d is FolderBrowserDialog ? "SelectedPath" : "FileName").SetValue(d, file);
-            return Answer(() => Click(m, handler));
+            return Answer(() => Click(form, handler));
         }
 
         static readonly string[] lang = File.ReadAllLines("res/msg.lang");
