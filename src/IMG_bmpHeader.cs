@@ -115,11 +115,13 @@ namespace MosariZer
         public byte[] BitmapHeader(int Width, int Height)
         {
 
-            // Struct sizes from Marshal.SizeOf include any layout padding, so they can differ from
-            // the packed byte counts that are written below.
+            // The info header struct has no padding, so Marshal.SizeOf gives its 40 bytes. The
+            // file header struct pads to 16, so the 14 + 40 bytes written below are counted
+            // directly.
             uint lCBHINFO = (uint)Marshal.SizeOf(typeof(tagBITMAPINFOHEADER));                                                           // 40
-            uint lCBMFINFO = (uint)(Marshal.SizeOf(typeof(tagBITMAPINFOHEADER)) + Marshal.SizeOf(typeof(tagBITMAPFILEHEADER)));          // 54
-            uint sizeof_image = (uint)((Width * Height * 24) / 8);
+            uint lCBMFINFO = 14 + 40;                                                                                                    // 54
+            // 32 bits, so 4 bytes per pixel, computed in long so that large mosaics do not overflow.
+            uint sizeof_image = (uint)((long)Width * Height * 4);
 
             //
             // fileheader

@@ -383,12 +383,6 @@ namespace MosariZer
                     // Kachelbild laden
                     Bitmap p_tmp = new Bitmap(files[k]);
 
-                    // Höhe und Breite
-                    int cheight = p_tmp.Height;
-                    // Width and height are taken before the orientation rotation below, and the
-                    // crop uses these values.
-                    int cwidth = p_tmp.Width;
-
                     // Rotation Bild nach Exif-Daten von der Kamera ausrichten
                     int ExifRotValue = 0;
                     // Property 274 is the EXIF orientation tag. Only the first byte of its value
@@ -412,6 +406,12 @@ namespace MosariZer
                         case 7:
                             break;
                     }
+
+                    // Höhe und Breite
+                    int cheight = p_tmp.Height;
+                    // Width and height are taken after the orientation rotation above, so the crop
+                    // fits the turned picture.
+                    int cwidth = p_tmp.Width;
 
                     // beschneide Bild in den quadratischen Hauptteil
                     if (cheight != cwidth)

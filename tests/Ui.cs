@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 // Two threads building forms at once crash libgdiplus.
@@ -48,36 +49,57 @@ namespace MosariZer.Tests
         }
 
         /// <summary>
-        /// Runs act while a timer presses the accept button of every modal dialog it opens, and
-        /// returns the texts of the message boxes among them.
+        /// Runs act while a watcher presses the accept button of every modal dialog it opens, and
+        /// returns the texts of the message boxes among them. The watcher is a thread of its own
+        /// that hands the press to the dialog's thread, so it cannot stall with the dialog.
         /// </summary>
         public static List<string> Answer(Action act)
         {
             var boxes = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            Form seen = null;
-            int ticks = 0;
-            timer.Tick += (s, e) =>
+            bool done = false;
+            var watcher = new Thread(() =>
             {
-                Form top = Application.OpenForms[Application.OpenForms.Count - 1];
-                if (!top.Modal || top.AcceptButton == null || !top.Visible)
-                    return;
-                // A dialog pressed before Mono has fully shown it can hang: wait three ticks.
-                ticks = top == seen ? ticks + 1 : 0;
-                seen = top;
-                if (ticks < 3)
-                    return;
-                seen = null;
-                timer.Stop();
-                FieldInfo text = top.GetType().GetField("msgbox_text", All);
-                if (text != null)
-                    boxes.Add((string)text.GetValue(top));
-                ((IButtonControl)top.AcceptButton).PerformClick();
-                timer.Start();
-            };
-            timer.Start();
+                Form seen = null;
+                int ticks = 0;
+                while (!done)
+                {
+                    Thread.Sleep(100);
+                    Form top = null;
+                    try
+                    {
+                        top = Application.OpenForms.Cast<Form>().LastOrDefault(
+                            f => f.Modal && f.Visible && f.IsHandleCreated && f.AcceptButton != null);
+                    }
+                    catch (InvalidOperationException) { }
+                    // A dialog pressed before Mono has fully shown it can hang: wait three ticks.
+                    ticks = top != null && top == seen ? ticks + 1 : 0;
+                    seen = top;
+                    if (ticks < 3)
+                        continue;
+                    seen = null;
+                    var pressed = new ManualResetEventSlim();
+                    try
+                    {
+                        top.BeginInvoke(new Action(() =>
+                        {
+                            if (top.Visible && !top.IsDisposed)
+                            {
+                                FieldInfo text = top.GetType().GetField("msgbox_text", All);
+                                if (text != null)
+                                    boxes.Add((string)text.GetValue(top));
+                                ((IButtonControl)top.AcceptButton).PerformClick();
+                            }
+                            pressed.Set();
+                        }));
+                    }
+                    catch (Exception e) when (e is ObjectDisposedException || e is InvalidOperationException) { continue; }
+                    while (!done && !pressed.Wait(100)) { }
+                }
+            });
+            watcher.IsBackground = true;
+            watcher.Start();
             try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally { done = true; watcher.Join(); }
             return boxes;
         }
 
@@ -95,6 +117,49 @@ namespace MosariZer.Tests
         public static string Text(char kind, int n, int col = 0)
         {
             return lang.Where(l => l[0] == kind).ElementAt(n).Substring(2).Split(';')[col];
+        }
+
+        /// <summary>Text with each '$' filled in turn by the next value.</summary>
+        public static string Fill(string text, params object[] values)
+        {
+            foreach (object v in values)
+            {
+                int i = text.IndexOf('$');
+                text = text.Substring(0, i) + v + text.Substring(i + 1);
+            }
+            return text;
+        }
+
+        /// <summary>A pattern for German message n whose '$' may stand for anything.</summary>
+        public static string Pattern(int n)
+        {
+            return "^" + string.Join(".*", Text('M', n).Split('$').Select(System.Text.RegularExpressions.Regex.Escape)) + "$";
+        }
+
+        public static Optionen Options(Main m)
+        {
+            return Get<Optionen>(m, "frm_opt");
+        }
+
+        /// <summary>
+        /// A main form led through the first steps: a 60x40 source picture loaded and scaled to
+        /// width tiles, a folder of count one-coloured tiles loaded and cropped to 10 pixels.
+        /// </summary>
+        public static Main Ready(int width = 6, int count = 8, Func<int, int, Color> source = null)
+        {
+            var m = new Main();
+            string d = Dir();
+            string src = Picture(Path.Combine(d, "source.png"), 60, 40, source ?? ((x, y) => Color.FromArgb(x * 4, y * 6, 128)));
+            Pick(m, "ofd_image", src, "b_LoadInitialImage_Click");
+            string tiles = Directory.CreateDirectory(Path.Combine(d, "tiles")).FullName;
+            for (int k = 0; k < count; k++)
+                Picture(Path.Combine(tiles, "t" + k + ".png"), 16, 12, Color.FromArgb(k * 20, 255 - k * 20, k * 70 % 256));
+            Pick(m, "fbd_elements", tiles, "b_LoadTileFolder_Click");
+            Get<NumericUpDown>(m, "n_ImageResolution").Value = width;
+            Click(m, "b_ChangeInitialResolution_Click");
+            Get<NumericUpDown>(m, "n_TileResolution").Value = 10;
+            Click(m, "b_PrepareTiles_Click");
+            return m;
         }
 
         public static string Dir()
