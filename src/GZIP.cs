@@ -23,7 +23,7 @@ namespace MosariZer
         {
 
             string dirName = Path.GetDirectoryName(files[0]);
-            dirName = dirName.Substring(0, dirName.LastIndexOf("\\"));
+            dirName = Path.GetDirectoryName(dirName);
 
             string tmpName = dirName + "\\bigfile";
 

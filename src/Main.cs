@@ -1202,9 +1202,11 @@ namespace MosariZer
                     // Draws random names until one is unused, so no existing folder is reused.
                     do
                     {
+                        // Native separators: the PNGs below are written by GDI+, which takes the
+                        // path as it is.
                         temporaryPath =
-                            Path.GetTempPath() + "\\"
-                            + Path.GetRandomFileName() + "\\";
+                            Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())
+                            + Path.DirectorySeparatorChar;
                     }
                     while (Directory.Exists(temporaryPath));
 
