@@ -139,6 +139,11 @@ namespace MosariZer.Tests
                 Assert.Equal(Ui.Fill(Ui.Text('M', 10), 3), info.Items[0]);
                 Assert.Equal(Ui.Fill(Ui.Text('M', 9), gone), info.Items[1]);
                 Assert.Equal("C", Ui.Get<string>(m, "gui_state"));
+
+                // At a random offset the square still lies inside the picture.
+                Ui.Options(m).set_Options("cb_RandomTileOffset", true);
+                Ui.Click(m, "b_PrepareTiles_Click");
+                Assert.Equal(new Size(10, 10), Ui.Get<Bitmap[]>(m, "p_db")[b].Size);
             }
         }
 

@@ -39,6 +39,9 @@ namespace MosariZer.Tests
                 Assert.Equal(Ui.Text('G', 55, 1), opt.Text);
                 Assert.Equal(Ui.Text('G', 75, 1), Ui.Get<CheckBox>(opt, "cb_UseAllTiles").Text);
                 Assert.Equal(Ui.Text('G', 1, 1), Ui.Get<Hilfe>(m, "frm_hlp").Text);
+                Assert.Equal(Ui.Text('G', 2, 1), Ui.Get<Info>(m, "frm_ifo").Text);
+                Assert.Equal(Ui.Text('G', 51, 1), Ui.Get<Kachelvorschau>(m, "frm_kvs").Text);
+                Assert.Equal(Ui.Text('G', 83, 1), Ui.Get<Vorschau>(m, "frm_pv_orig").Text);
             }
         }
 
