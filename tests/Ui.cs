@@ -31,15 +31,10 @@ namespace MosariZer.Tests
             o.GetType().GetField(name, All).SetValue(o, value);
         }
 
-        public static object Call(object o, string name, params object[] args)
-        {
-            try { return o.GetType().GetMethod(name, All).Invoke(o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
         public static void Click(object o, string handler)
         {
-            Call(o, handler, null, EventArgs.Empty);
+            try { o.GetType().GetMethod(handler, All).Invoke(o, new object[] { null, EventArgs.Empty }); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
         /// <summary>The newest line of the main form's info box.</summary>
