@@ -41,7 +41,9 @@ namespace MosariZer
         {
             if (pic != null)
             {
-                Preview_PB.Image = pic;
+                // A 32-bit copy: libgdiplus (Mono) leaves a 24-bit picture, as every loaded JPEG is,
+                // unpainted when it is drawn unscaled into a box of its own size.
+                Preview_PB.Image = new Bitmap(pic);
                 Preview_PB.SizeMode = PictureBoxSizeMode.Normal;
                 Preview_PB.Height = pic.Height;
                 Preview_PB.Width = pic.Width;

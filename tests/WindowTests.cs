@@ -88,6 +88,7 @@ namespace MosariZer.Tests
             using (var m = new Main())
             {
                 var pic = new Bitmap(120, 80);
+                pic.SetPixel(7, 5, Color.Red);
                 Ui.Set(m, "B_orig", pic);
                 Ui.Set(m, "B_modi", pic);
                 Ui.Set(m, "B_mosa_pv", pic);
@@ -100,7 +101,8 @@ namespace MosariZer.Tests
                     Assert.True(pv.Visible);
                     Assert.Equal(Ui.Text('G', 39 + k), pv.Text);
                     var box = Ui.Get<PictureBox>(pv, "Preview_PB");
-                    Assert.Same(pic, box.Image);
+                    Assert.Equal(pic.Size, box.Image.Size);
+                    Assert.Equal(Color.Red.ToArgb(), ((Bitmap)box.Image).GetPixel(7, 5).ToArgb());
                     Assert.Equal(new Size(120, 80), box.Size);
                     pv.Close();
                     Assert.False(pv.Visible);
