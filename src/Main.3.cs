@@ -32,6 +32,11 @@ namespace MosariZer
                 // Neustart
                 case "0":
                     // Alle Variablen löschen
+                    // The old pictures are released; the tiles are not, the tile preview may
+                    // still show them.
+                    foreach (Bitmap old in new Bitmap[] { B_orig, B_modi, B_mosa_pv, B_mosa })
+                        if (old != null)
+                            old.Dispose();
                     this.B_orig = null;
                     this.B_modi = null;
                     this.B_mosa_pv = null;

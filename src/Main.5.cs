@@ -15,7 +15,7 @@ namespace MosariZer
         private void LoadDataFromProjectFile(bool LoadOnlyTiles)
         {
             // Allg. Variablen
-            StreamReader SR;
+            StreamReader SR = null;
             string path = "", extension, filename;
             string temppath;
 
@@ -145,7 +145,7 @@ namespace MosariZer
                                                 break;
                                             case "GUI state":
                                                 if (!LoadOnlyTiles)
-                                                    temppath = value;
+                                                    this.gui_state = value;
                                                 break;
                                             case "original name":
                                                 if (!LoadOnlyTiles)
@@ -216,7 +216,7 @@ namespace MosariZer
                                         if (!LoadOnlyTiles)
                                         {
                                             this.B_orig = new Bitmap(path);
-                                            this.pb_bild_orig.Image = System.Drawing.Image.FromFile(path);
+                                            this.pb_bild_orig.Image = this.B_orig;
                                         }
                                         break;
                                     // Modifiziertes Bild
@@ -224,7 +224,7 @@ namespace MosariZer
                                         if (!LoadOnlyTiles)
                                         {
                                             this.B_modi = new Bitmap(path);
-                                            this.pb_bild_modi.Image = System.Drawing.Image.FromFile(path);
+                                            this.pb_bild_modi.Image = this.B_modi;
                                         }
                                         break;
                                     // Vorschaubild
@@ -232,7 +232,7 @@ namespace MosariZer
                                         if (!LoadOnlyTiles)
                                         {
                                             this.B_mosa_pv = new Bitmap(path);
-                                            this.pb_bild_mosa.Image = System.Drawing.Image.FromFile(path);
+                                            this.pb_bild_mosa.Image = this.B_mosa_pv;
                                         }
                                         break;
                                     // Kacheln
@@ -363,6 +363,9 @@ namespace MosariZer
                 }
                 catch
                 {
+                    // The reader that a bad line left open is closed.
+                    if (SR != null)
+                        SR.Close();
                     if (!LoadOnlyTiles)
                     {
                         MessageBox.Show(

@@ -502,9 +502,9 @@ namespace MosariZer
             // wenn Bild nicht manipuliert wird, dann B_modi zuweisen
             if (B_modi == null)
             {
-                // Without a resize step, B_modi is the same object as B_orig, so changes to one
-                // show in the other.
-                B_modi = B_orig;
+                // Without a resize step, B_modi is a copy of B_orig, so SaveBigImage can lock the
+                // one while it draws the overlay from the other.
+                B_modi = new Bitmap(B_orig);
             }
 
             // ----------------------
@@ -677,6 +677,9 @@ namespace MosariZer
                         // already used within dist pixels in x and y. Example: dist 2 checks a 5x5
                         // window. With forcespread the start rank is random in 0..23.
                         case "ForceDistance":
+                            // One generator for all pixels: new ones made in quick succession
+                            // share their time seed and give the same start ranks.
+                            Random rndX = new Random();
                             for (int k = 0; k < B_modi.Width; k++)
                             {
                                 for (int l = 0; l < B_modi.Height; l++)
@@ -692,7 +695,6 @@ namespace MosariZer
                                         // explizit zufälliger Wert bei Overlayverfahren
                                         if (forcespread)
                                         {
-                                            Random rndX = new Random();
                                             index_add = rndX.Next((dist * 2 + 1)*(dist*2 + 1) - 1);
                                         }
 
@@ -791,14 +793,16 @@ namespace MosariZer
             if (!silent)
             {
                 // Mosaik erstellen
+                Graphics g = null;
+                BitmapData B_lock02 = null;
                 try
                 {
                     B_mosa = new Bitmap(m_width, m_heigh);
-                    Graphics g = Graphics.FromImage(B_mosa);
+                    g = Graphics.FromImage(B_mosa);
                     B_mosa_pv = new Bitmap(B_modi.Width, B_modi.Height);
                     Rectangle rect_pv = new Rectangle(0, 0,
                         B_mosa_pv.Width, B_mosa_pv.Height);
-                    BitmapData B_lock02 = B_mosa_pv.LockBits(rect_pv,
+                    B_lock02 = B_mosa_pv.LockBits(rect_pv,
                         ImageLockMode.ReadWrite,
                         B_mosa_pv.PixelFormat);
 
@@ -821,7 +825,8 @@ namespace MosariZer
                                 // With colorshift, a copy of the tile is recoloured towards the
                                 // source pixel, and the preview pixel takes that copy's mean, not
                                 // c_db.
-                                B_temp = IMG.ChangeMeanColor(B_stmp, IMG.GetPixelColor(B_lock, k, l)
+                                // B_lock is released above, so the source pixel is read from B_modi.
+                                B_temp = IMG.ChangeMeanColor(B_stmp, B_modi.GetPixel(k, l)
                                     , onlybrightness, th);
                                 g.DrawImage(B_temp,
                                 recttmp);
@@ -850,6 +855,16 @@ namespace MosariZer
                 }
                 catch
                 {
+                    // Nothing half built, nor the old mosaic disposed above, is kept: state "D"
+                    // below then shows and saves no mosaic.
+                    if (g != null)
+                        g.Dispose();
+                    if (B_lock02 != null)
+                        B_mosa_pv.UnlockBits(B_lock02);
+                    if (B_mosa != null)
+                        B_mosa.Dispose();
+                    B_mosa = null;
+                    B_mosa_pv = null;
                     MessageBox.Show(
                         IFO.GetMessage(false,LangID,28,null),
                         errstr);
@@ -965,7 +980,7 @@ namespace MosariZer
             {
                 if (!silent)
                 {
-                    string format = Path.GetExtension(sfd_mosaik.FileName);
+                    string format = Path.GetExtension(sfd_mosaik.FileName).ToLowerInvariant();
                     switch (format)
                     {
                         case ".jpg":
@@ -1022,7 +1037,7 @@ namespace MosariZer
             // Wird nicht die Endung .bmp im Speicherdialog angegeben, dann wird
             // die Endung von Microsoft für Bilddateien vom DateiTyp BITMAP angehängt.
             // -> Wenn dieses Bild geöffnet wird, ist die Datei beschädigt.
-            if (Path.GetExtension(SaveFileAs) != ".bmp")
+            if (Path.GetExtension(SaveFileAs).ToLowerInvariant() != ".bmp")
                 SaveFileAs += ".bmp";
 
             //Vorbereitung, um das Bild horizontal zu teilen
@@ -1060,7 +1075,7 @@ namespace MosariZer
                 p_x = p_width;
                 p_y = p_heigh;
 
-                switch (Path.GetExtension(SaveFileAs))
+                switch (Path.GetExtension(SaveFileAs).ToLowerInvariant())
                 {
                     case ".bmp":
                         using (BinaryWriter writer = new BinaryWriter(File.Open(SaveFileAs, FileMode.Create)))
@@ -1106,13 +1121,18 @@ namespace MosariZer
                                         rectTMP, GraphicsUnit.Pixel);
 
                                     // Auflösung anpassen
-                                    B_lay = IMG.ResizeImage(B_lay, B_zeil.Width, scaling);
+                                    Bitmap B_cut = B_lay;
+                                    B_lay = IMG.ResizeImage(B_cut, B_zeil.Width, scaling);
 
                                     g_l.Dispose();
+                                    B_cut.Dispose();
 
                                     //Locken
                                     Rectangle rectL1 = new Rectangle(0, 0, B_zeil.Width, B_zeil.Height);
                                     Rectangle rectL2 = new Rectangle(0, 0, B_lay.Width, B_lay.Height); ;
+                                    // The scaled slice can come out a row shorter than the strip:
+                                    // only the rows that both hold are blended.
+                                    rectL1.Intersect(rectL2);
                                     BitmapData LOCK01 = new BitmapData();
                                     BitmapData LOCK02 = new BitmapData();
 

@@ -311,6 +311,15 @@ namespace MosariZer.Tests
                 Assert.Equal(new Size(60, 40), over.Size);
                 Assert.Equal(new FileInfo(laid).Length, BitConverter.ToUInt32(File.ReadAllBytes(laid), 2));
                 Assert.NotEqual(bmp.GetPixel(5, 5), over.GetPixel(5, 5));
+
+                // 98x40 scaled to 49 wide with 8-pixel tiles: the scaled source slice is 7 rows, the strip 8.
+                Ui.Pick(m, "ofd_image", Ui.Picture(Path.Combine(Ui.Dir(), "wide.png"), 98, 40, Color.Gray), "b_LoadInitialImage_Click");
+                Ui.Get<NumericUpDown>(m, "n_ImageResolution").Value = 49;
+                Ui.Click(m, "b_ChangeInitialResolution_Click");
+                Ui.Get<NumericUpDown>(m, "n_TileResolution").Value = 8;
+                Ui.Click(m, "b_PrepareTiles_Click");
+                Ui.Click(m, "b_AssembleMosaic_Click");
+                Assert.Equal(new Size(392, 160), new Bitmap(Save(m, "wide.bmp")).Size);
             }
         }
     }
