@@ -27,10 +27,10 @@ namespace MosariZer
 			string[] array, other, more;
 			char delim = '#';
 			char delim2 = ';';
+			StreamReader sr = null;
 			#endregion
 			try
 			{
-				StreamReader sr;
 				
 				#region determine dim
 				int dimgui = 0;
@@ -108,6 +108,9 @@ namespace MosariZer
 			}
 			catch
 			{
+				// The reader that a bad line left open is closed.
+				if(sr != null)
+					sr.Close();
 				MessageBox.Show("Konnte Sprachdatei "+filename+" nicht laden./ Could not load language file "+filename+".", errstr);
 				return false;
 			}
@@ -153,11 +156,15 @@ namespace MosariZer
 					count = parameter.Length;
 					Debug.WriteLineIf( B_diagn, "GUI:GetMessage: Falsche Parameterzahl übergeben." );
 				}
+				// Each search starts behind the text filled in before, so a '$' in a parameter
+				// is not taken for a marker.
+				pos = 0;
 				for(int i=0; i < count; i++)
 				{
-					pos = mess.IndexOf( marker );
-					ahh = mess.Substring( 0, pos );
-					mess = ahh + parameter[i].ToString() + mess.Substring( pos + 1 );
+					pos = mess.IndexOf( marker, pos );
+					ahh = mess.Substring( 0, pos ) + parameter[i].ToString();
+					mess = ahh + mess.Substring( pos + 1 );
+					pos = ahh.Length;
 				}
 			}
 			catch

@@ -29,25 +29,31 @@ namespace MosariZer
 
             FileStream outFile = new FileStream(tmpName, FileMode.Create, FileAccess.Write);
 
-            for (int i1 = 0; i1 < files.Length; i1++)
+            // The bundle is closed on a failure too, so it is not left locked.
+            try
             {
-                FileInfo fi1 = new FileInfo(files[i1]);
-                long fi_size = fi1.Length;
+                for (int i1 = 0; i1 < files.Length; i1++)
+                {
+                    FileInfo fi1 = new FileInfo(files[i1]);
+                    long fi_size = fi1.Length;
 
-                string fileName = Path.GetFileName(files[i1]);
-                byte[] bytesFileHeader = Encoding.Default.GetBytes(fileName + "," + fi_size.ToString() + "\n");
+                    string fileName = Path.GetFileName(files[i1]);
+                    byte[] bytesFileHeader = Encoding.Default.GetBytes(fileName + "," + fi_size.ToString() + "\n");
 
-                FileStream fileIn = new FileStream(files[i1], FileMode.Open, FileAccess.Read);
-                byte[] bytesIn = new byte[fileIn.Length];
-                fileIn.Read(bytesIn, 0, bytesIn.Length);
-                fileIn.Close();
+                    FileStream fileIn = new FileStream(files[i1], FileMode.Open, FileAccess.Read);
+                    byte[] bytesIn = new byte[fileIn.Length];
+                    fileIn.Read(bytesIn, 0, bytesIn.Length);
+                    fileIn.Close();
 
-                outFile.Write(bytesFileHeader, 0, bytesFileHeader.Length);
-                outFile.Write(bytesIn, 0, bytesIn.Length);
-                outFile.WriteByte((byte)'\n');
+                    outFile.Write(bytesFileHeader, 0, bytesFileHeader.Length);
+                    outFile.Write(bytesIn, 0, bytesIn.Length);
+                    outFile.WriteByte((byte)'\n');
+                }
             }
-
-            outFile.Close();
+            finally
+            {
+                outFile.Close();
+            }
 
             FileInfo fi = new FileInfo(tmpName);
             CompressFile(fi, DestFile);
@@ -96,31 +102,37 @@ namespace MosariZer
             FileStream tmpFile = null;
             FileStream inFile = new FileStream(tmp_dir, FileMode.Open, FileAccess.Read);
 
-            while (inFile.Position < (inFile.Length - 1))
+            // A rejected name or a bad header still closes and deletes the unpacked bundle.
+            try
             {
-                // Skips lines without a comma, such as the '\n' that ends each file.
-                do
-                {   
-                    fileHeader = ReadLine(inFile);
-                } while (fileHeader.IndexOf(",") == -1);
+                while (inFile.Position < (inFile.Length - 1))
+                {
+                    // Skips lines without a comma, such as the '\n' that ends each file.
+                    do
+                    {   
+                        fileHeader = ReadLine(inFile);
+                    } while (fileHeader.IndexOf(",") == -1);
 
-                // Splits at the last comma so file names may contain commas. Names that resolve
-                // outside the folder are rejected.
-                filename1 = GetEntryPath(Path.GetDirectoryName(tmp_dir), fileHeader.Substring(0, fileHeader.LastIndexOf(",")));
-                // Sizes are parsed as Int32, so entries over 2 GB fail here.
-                fi_size = Convert.ToInt32(fileHeader.Substring(fileHeader.LastIndexOf(",") + 1, (fileHeader.Length - fileHeader.LastIndexOf(",") - 1)));
-                bytesFileHeader = new byte[fi_size];
-                inFile.Read(bytesFileHeader, 0, (int)fi_size);
-                tmpFile = new FileStream(filename1, FileMode.Create, FileAccess.Write, FileShare.Delete);
-                tmpFile.Write(bytesFileHeader, 0, bytesFileHeader.Length);
-                tmpFile.Close();
-                cnt++;
+                    // Splits at the last comma so file names may contain commas. Names that resolve
+                    // outside the folder are rejected.
+                    filename1 = GetEntryPath(Path.GetDirectoryName(tmp_dir), fileHeader.Substring(0, fileHeader.LastIndexOf(",")));
+                    // Sizes are parsed as Int32, so entries over 2 GB fail here.
+                    fi_size = Convert.ToInt32(fileHeader.Substring(fileHeader.LastIndexOf(",") + 1, (fileHeader.Length - fileHeader.LastIndexOf(",") - 1)));
+                    bytesFileHeader = new byte[fi_size];
+                    inFile.Read(bytesFileHeader, 0, (int)fi_size);
+                    tmpFile = new FileStream(filename1, FileMode.Create, FileAccess.Write, FileShare.Delete);
+                    tmpFile.Write(bytesFileHeader, 0, bytesFileHeader.Length);
+                    tmpFile.Close();
+                    cnt++;
+                }
             }
+            finally
+            {
+                inFile.Close();
 
-            inFile.Close();
-
-            if (DeleteFilesAfterCompression)
-                File.Delete(tmp_dir);
+                if (DeleteFilesAfterCompression)
+                    File.Delete(tmp_dir);
+            }
 
             return backupDirName;
         }
@@ -128,8 +140,8 @@ namespace MosariZer
         private void CompressFile(FileInfo fi, string DestFile)
         {
             FileStream inFile = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read);
-            // The ".moz" extension is appended when missing.
-            if (Path.GetExtension(DestFile) != endung)
+            // The ".moz" extension is appended when missing; ".MOZ" counts as present.
+            if (!string.Equals(Path.GetExtension(DestFile), endung, StringComparison.OrdinalIgnoreCase))
                 DestFile += endung;
             FileStream outFile = new FileStream(DestFile, FileMode.Create, FileAccess.Write);
 
@@ -149,11 +161,18 @@ namespace MosariZer
             FileStream outFile = new FileStream(DestFile, FileMode.Create, FileAccess.Write);
             GZipStream Compress = new GZipStream(inFile, CompressionMode.Decompress);
 
-            Compress.CopyTo(outFile);
-            Compress.Close(); //close both streams, or else Stream sizes are not correct
-            outFile.Close();
+            // A file that is no gzip archive still has both streams closed.
+            try
+            {
+                Compress.CopyTo(outFile);
+            }
+            finally
+            {
+                Compress.Close(); //close both streams, or else Stream sizes are not correct
+                outFile.Close();
 
-            inFile.Close();
+                inFile.Close();
+            }
         }
 
         private string GetEntryPath(string baseDir, string entryName)

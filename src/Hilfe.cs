@@ -22,8 +22,8 @@ namespace MosariZer
 
         private void Hilfe_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close keeps the instance reusable.
-            e.Cancel = true;
+            // Cancelling a user's close keeps the instance reusable; an exit or a shutdown closes it.
+            e.Cancel = (e.CloseReason == CloseReason.UserClosing);
             this.Hide();
         }
 

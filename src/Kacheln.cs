@@ -42,9 +42,9 @@ namespace MosariZer
 		
 		void Kacheln_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing only hides the form, so this instance and its list survive and can be shown
-			// again.
-			e.Cancel = true;			
+			// A user's close only hides the form, so this instance and its list survive and can be
+			// shown again; an exit or a shutdown closes it.
+			e.Cancel = (e.CloseReason == CloseReason.UserClosing);			
 			this.Hide();
 		}
 

@@ -63,9 +63,9 @@ namespace MosariZer
 		
 		private void Kachelvorschau_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Cancelling keeps the close box from disposing this form. What happens instead is
-			// left to the callback.
-			e.Cancel = true;
+			// Cancelling keeps the close box from disposing this form; an exit or a shutdown
+			// closes it. What happens instead is left to the callback.
+			e.Cancel = (e.CloseReason == CloseReason.UserClosing);
 			CloseTilePreviewCallBack();
 		}
 		
@@ -86,6 +86,10 @@ namespace MosariZer
 				// A Bitmap built from a file keeps that file locked for as long as the image
 				// lives.
 				Bitmap InTile = new Bitmap(filepath);
+				// The image that this position showed before is released, and its file with it.
+				PictureBox[] top = { pb_01, pb_02, pb_03, pb_04, pb_05 };
+				if(position >= 1 && position <= 5 && top[position - 1].Image != null)
+					top[position - 1].Image.Dispose();
 				switch(position)
                 {
                     case 1:
@@ -161,6 +165,14 @@ namespace MosariZer
 		public void sb01_Scroll(object sender, System.EventArgs e)
 		{
 			string[] files;
+			// The originals of the last page are released, and their files with them, and the
+			// top row starts empty.
+			foreach(PictureBox pb in new PictureBox[] { pb_01, pb_02, pb_03, pb_04, pb_05 })
+			{
+				if(pb.Image != null)
+					pb.Image.Dispose();
+				pb.Image = null;
+			}
 			int num = GetTileNumberCallBack();
 			if(num > 0)
 			{
@@ -216,7 +228,7 @@ namespace MosariZer
 					Bitmap[] Images = GetImageDBCallBack(0, num);
 					try
 					{											
-						// Each step fills one more box and blanks the ones after it. With 2 to 4
+						// Each step fills one more box and blanks the ones after it. With 1 to 4
 						// tiles, the boxes past num end empty.
 						pb_01.Image = Image.FromFile( files[0] );
 						pb_02.Image = null;
@@ -243,6 +255,9 @@ namespace MosariZer
 						{
 							pb_11.Image = Images[0];
 							pb_12.Image = null;
+							pb_13.Image = null;
+							pb_14.Image = null;
+							pb_15.Image = null;
 							if(num > 1)
 							{
 								pb_12.Image = Images[1];

@@ -60,10 +60,10 @@ namespace MosariZer
         // OnClose Code: statt Schließen nur verbergen
         private void Optionen_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close and hiding instead keeps this instance and every control value
-            // alive, so the owner can show the window again and read the same options; without
-            // Cancel the form would be disposed.
-            e.Cancel = true;
+            // Cancelling a user's close and hiding instead keeps this instance and every control
+            // value alive, so the owner can show the window again and read the same options; an
+            // exit or a shutdown closes it.
+            e.Cancel = (e.CloseReason == CloseReason.UserClosing);
             this.Hide();
         }
 

@@ -27,9 +27,9 @@ namespace MosariZer
 
         private void Vorschau_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close keeps the form and its controls alive for the next show_image
-            // call.
-            e.Cancel = true;
+            // Cancelling a user's close keeps the form and its controls alive for the next
+            // show_image call; an exit or a shutdown closes it.
+            e.Cancel = (e.CloseReason == CloseReason.UserClosing);
             this.Hide();
         }
 

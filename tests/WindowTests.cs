@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -79,6 +80,11 @@ namespace MosariZer.Tests
                 Ui.Click(ifo, "Sub_Info_Click");
                 Assert.False(ifo.Visible);
                 Assert.False(ifo.IsDisposed);
+
+                // Leaving the program or the session is not held up by the hidden window.
+                var exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                typeof(Form).GetMethod("OnFormClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ifo, new object[] { exit });
+                Assert.False(exit.Cancel);
             }
         }
 
