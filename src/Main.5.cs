@@ -145,7 +145,7 @@ namespace MosariZer
                                                 break;
                                             case "GUI state":
                                                 if (!LoadOnlyTiles)
-                                                    this.gui_state = value;
+                                                    temppath = value;
                                                 break;
                                             case "original name":
                                                 if (!LoadOnlyTiles)
@@ -343,6 +343,9 @@ namespace MosariZer
 
                     if (!LoadOnlyTiles)
                     {
+                        // The saved GUI state is taken over last, after the value changes of
+                        // the loaded options have run their own states.
+                        this.gui_state = temppath;
                         WriteInfoBox(
                             IFO.GetMessage(false, LangID, 33,
                                 new object[] { Path.GetFileNameWithoutExtension(this.ofd_project.FileName) }));
