@@ -24,7 +24,7 @@ namespace MosariZer
 		{
 			#region declarations
 			string temp;
-			string[] array, other, more;
+			string[] array, texts, more;
 			char delim = '#';
 			char delim2 = ';';
 			StreamReader sr = null;
@@ -48,8 +48,8 @@ namespace MosariZer
 					{
 						if(dimgui == 0 && dimmes == 0)
 						{
-							other = temp.Split( delim2 );
-							dimlang = other.Length;
+							texts = temp.Split( delim2 );
+							dimlang = texts.Length;
 						}
 						array = temp.Split( delim );
 						
@@ -82,19 +82,19 @@ namespace MosariZer
 						array = temp.Split( delim );
 						// Every entry needs at least dimlang texts. Fewer make the load fail, and
 						// extra texts are ignored. Texts cannot contain '#' or ';'.
-						other = array[1].Split( delim2 );
+						texts = array[1].Split( delim2 );
 						
 						switch(array[0][0])
 						{
 							case 'M':
 								for(int i=0; i < dimlang; i++)
-									txt_mes[dimmes, i] = other[i];
+									txt_mes[dimmes, i] = texts[i];
 								
 								dimmes++;
 								break;
 							case 'G':
 								for(int i=0; i < dimlang; i++)
-									txt_gui[dimgui, i] = other[i];
+									txt_gui[dimgui, i] = texts[i];
 								
 								dimgui++;
 								break;
@@ -127,7 +127,7 @@ namespace MosariZer
 		{
 			int count = 0, pos;
 
-			string mess = "...", ahh;
+			string mess = "...", filled;
 			char marker = '$';
 			
 			try
@@ -162,9 +162,9 @@ namespace MosariZer
 				for(int i=0; i < count; i++)
 				{
 					pos = mess.IndexOf( marker, pos );
-					ahh = mess.Substring( 0, pos ) + parameter[i].ToString();
-					mess = ahh + mess.Substring( pos + 1 );
-					pos = ahh.Length;
+					filled = mess.Substring( 0, pos ) + parameter[i].ToString();
+					mess = filled + mess.Substring( pos + 1 );
+					pos = filled.Length;
 				}
 			}
 			catch

@@ -75,21 +75,21 @@ namespace MosariZer
         public string LoadFromArchive(string filename)
         {
             FileInfo fi2 = new FileInfo(filename);
-            string tmp_dir = string.Empty;
+            string tmpName = string.Empty;
 
             do
             {
 
-                tmp_dir = Path.GetTempPath() + Path.GetRandomFileName() + "\\decomp.tmp";
+                tmpName = Path.GetTempPath() + Path.GetRandomFileName() + "\\decomp.tmp";
 
-            } while (Directory.Exists(Path.GetDirectoryName(tmp_dir)));
+            } while (Directory.Exists(Path.GetDirectoryName(tmpName)));
 
-            Directory.CreateDirectory(Path.GetDirectoryName(tmp_dir));
-            string backupDirName = Path.GetDirectoryName(tmp_dir);
+            Directory.CreateDirectory(Path.GetDirectoryName(tmpName));
+            string unpackDir = Path.GetDirectoryName(tmpName);
 
-            DecompressFile(fi2, tmp_dir);
+            DecompressFile(fi2, tmpName);
 
-            byte[] bytesFileHeader;
+            byte[] bytesIn;
 
             string fileHeader;
 
@@ -100,7 +100,7 @@ namespace MosariZer
             int cnt = 0;
 
             FileStream tmpFile = null;
-            FileStream inFile = new FileStream(tmp_dir, FileMode.Open, FileAccess.Read);
+            FileStream inFile = new FileStream(tmpName, FileMode.Open, FileAccess.Read);
 
             // A rejected name or a bad header still closes and deletes the unpacked bundle.
             try
@@ -115,13 +115,13 @@ namespace MosariZer
 
                     // Splits at the last comma so file names may contain commas. Names that resolve
                     // outside the folder are rejected.
-                    filename1 = GetEntryPath(Path.GetDirectoryName(tmp_dir), fileHeader.Substring(0, fileHeader.LastIndexOf(",")));
+                    filename1 = GetEntryPath(Path.GetDirectoryName(tmpName), fileHeader.Substring(0, fileHeader.LastIndexOf(",")));
                     // Sizes are parsed as Int32, so entries over 2 GB fail here.
                     fi_size = Convert.ToInt32(fileHeader.Substring(fileHeader.LastIndexOf(",") + 1, (fileHeader.Length - fileHeader.LastIndexOf(",") - 1)));
-                    bytesFileHeader = new byte[fi_size];
-                    inFile.Read(bytesFileHeader, 0, (int)fi_size);
+                    bytesIn = new byte[fi_size];
+                    inFile.Read(bytesIn, 0, (int)fi_size);
                     tmpFile = new FileStream(filename1, FileMode.Create, FileAccess.Write, FileShare.Delete);
-                    tmpFile.Write(bytesFileHeader, 0, bytesFileHeader.Length);
+                    tmpFile.Write(bytesIn, 0, bytesIn.Length);
                     tmpFile.Close();
                     cnt++;
                 }
@@ -131,10 +131,10 @@ namespace MosariZer
                 inFile.Close();
 
                 if (DeleteFilesAfterCompression)
-                    File.Delete(tmp_dir);
+                    File.Delete(tmpName);
             }
 
-            return backupDirName;
+            return unpackDir;
         }
 
         private void CompressFile(FileInfo fi, string DestFile)
@@ -159,16 +159,16 @@ namespace MosariZer
             FileStream inFile = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read);
 
             FileStream outFile = new FileStream(DestFile, FileMode.Create, FileAccess.Write);
-            GZipStream Compress = new GZipStream(inFile, CompressionMode.Decompress);
+            GZipStream Decompress = new GZipStream(inFile, CompressionMode.Decompress);
 
             // A file that is no gzip archive still has both streams closed.
             try
             {
-                Compress.CopyTo(outFile);
+                Decompress.CopyTo(outFile);
             }
             finally
             {
-                Compress.Close(); //close both streams, or else Stream sizes are not correct
+                Decompress.Close(); //close both streams, or else Stream sizes are not correct
                 outFile.Close();
 
                 inFile.Close();

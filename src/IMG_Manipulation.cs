@@ -9,7 +9,7 @@ namespace MosariZer
 {
     /// <summary>
     /// Pixel routines here read and write locked bitmap memory in B, G, R(, A) byte order, with 3
-    /// or 4 bytes per pixel as chosen by GetPixelFormat.
+    /// or 4 bytes per pixel as chosen by GetBytesPerPixel.
     /// </summary>
     class IMG_Manipulation
     {
@@ -24,7 +24,7 @@ namespace MosariZer
 
             byte* color1 = (byte*)(void*)bd1.Scan0;
             float[] col = new float[3];
-            int bypasize = this.GetPixelFormat(bd1.PixelFormat);
+            int bytesize = this.GetBytesPerPixel(bd1.PixelFormat);
             Color c = new Color();
             Color c2 = new Color();
             for (int y = 0; y < bd1.Height; y++)
@@ -40,11 +40,11 @@ namespace MosariZer
                         col[0] = (c.B * alpha + c2.B * (1 - alpha));
                         col[1] = (c.G * alpha + c2.G * (1 - alpha));
                         col[2] = (c.R * alpha + c2.R * (1 - alpha));
-                        color1[(y * bd1.Stride) + (x * bypasize) + i] = (byte)col[i];
+                        color1[(y * bd1.Stride) + (x * bytesize) + i] = (byte)col[i];
                     }
                     // In 32bpp data the alpha byte is forced opaque.
-                    if(bypasize == 4)
-                    color1[(y * bd1.Stride) + (x * bypasize) + 3] = 255;
+                    if(bytesize == 4)
+                    color1[(y * bd1.Stride) + (x * bytesize) + 3] = 255;
                 }
 
             }
@@ -55,7 +55,7 @@ namespace MosariZer
         /// </summary>
         public unsafe Color GetPixelColor(BitmapData bmpData, int x, int y)
         {
-            byte* location = (byte*)((byte*)(void*)bmpData.Scan0 + y * bmpData.Stride + x * GetPixelFormat(bmpData.PixelFormat));
+            byte* location = (byte*)((byte*)(void*)bmpData.Scan0 + y * bmpData.Stride + x * GetBytesPerPixel(bmpData.PixelFormat));
             Color c = Color.FromArgb(*(location + 2), *(location + 1), *(location));
 
             return c;
@@ -64,7 +64,7 @@ namespace MosariZer
         /// <summary>
         /// Returns bytes per pixel; every format other than 32bpp ARGB is treated as 3 bytes.
         /// </summary>
-        public int GetPixelFormat(PixelFormat PF)
+        public int GetBytesPerPixel(PixelFormat PF)
         {
             switch (PF)
             {
@@ -82,7 +82,7 @@ namespace MosariZer
         /// returning the same instance. A channel whose mean lies within thd of the target is left
         /// unchanged. Example: mean R 100, target 130, thd 10 gives +30.
         /// </summary>
-        public unsafe Bitmap ChangeMeanColor(Bitmap rpic, Color c_dst, bool OnlyBrigthness, int thd)
+        public unsafe Bitmap ChangeMeanColor(Bitmap rpic, Color c_dst, bool OnlyBrightness, int thd)
         {
             int[] col_dif = new int[3];
             int col_new = 0;
@@ -93,7 +93,7 @@ namespace MosariZer
             col_dif[1] = Math.Abs(mean.G - c_dst.G) <= thd ? 0 : c_dst.G - mean.G;
             col_dif[2] = Math.Abs(mean.B - c_dst.B) <= thd ? 0 : c_dst.B - mean.B;
 
-            if (OnlyBrigthness)
+            if (OnlyBrightness)
             {
                 // Brightness-only mode uses the average of the three shifts for all channels, e.g.
                 // 30, 0 and -6 give 8.
@@ -104,7 +104,7 @@ namespace MosariZer
             BitmapData bmpData = rpic.LockBits(rect,
                       ImageLockMode.ReadWrite, rpic.PixelFormat);
 
-            int bytesize = GetPixelFormat(bmpData.PixelFormat);
+            int bytesize = GetBytesPerPixel(bmpData.PixelFormat);
 
             for (int y = 0; y < bmpData.Height; y++)
             {
@@ -115,7 +115,7 @@ namespace MosariZer
                     {
                         if (i < 3)
                         {
-                            if (OnlyBrigthness == false)
+                            if (OnlyBrightness == false)
                             {
                                 // Byte i = 0 is blue, so 2 - i maps memory order onto col_dif,
                                 // which is held R, G, B.
@@ -156,7 +156,7 @@ namespace MosariZer
             BitmapData bmpData = pic.LockBits(rect,
                                     ImageLockMode.ReadWrite, pic.PixelFormat);
 
-            int bytesize = GetPixelFormat(bmpData.PixelFormat);
+            int bytesize = GetBytesPerPixel(bmpData.PixelFormat);
             for (int y = 0; y < bmpData.Height; y++)
             {
                 byte* rowPtrW = (byte*)((byte*)(void*)bmpData.Scan0 + y * bmpData.Stride);
@@ -299,7 +299,7 @@ namespace MosariZer
                 BitmapData bmpData = pic.LockBits(rect,
                                         ImageLockMode.ReadWrite, pic.PixelFormat);
 
-                int bytesize = GetPixelFormat(bmpData.PixelFormat);
+                int bytesize = GetBytesPerPixel(bmpData.PixelFormat);
                 for (int y = 0; y < bmpData.Height; y++)
                 {
                     byte* rowPtrW = (byte*)((byte*)(void*)bmpData.Scan0 + y * bmpData.Stride);
@@ -361,7 +361,7 @@ namespace MosariZer
 
         public unsafe void SetPixelColor(BitmapData bmpData, int x, int y, Color PixelColor)
         {
-            int bytesize = GetPixelFormat(bmpData.PixelFormat);
+            int bytesize = GetBytesPerPixel(bmpData.PixelFormat);
             byte* location = (byte*)((byte*)(void*)bmpData.Scan0 + y * bmpData.Stride + x * bytesize);
             *(location + 2) = PixelColor.R;
             *(location + 1) = PixelColor.G;
@@ -373,18 +373,18 @@ namespace MosariZer
         }
 
         /// <summary>
-        /// scale is the target width in pixels and the height keeps the aspect ratio, truncated.
+        /// width is the target width in pixels and the height keeps the aspect ratio, truncated.
         /// Example: 400x300 at 200 gives 200x150. Unknown quality names fall back to HQ bicubic.
         /// </summary>
-        public Bitmap ResizeImage(Bitmap pic, double scale, String InterpolationQuality)
+        public Bitmap ResizeImage(Bitmap pic, double width, String InterpolationQuality)
         {
             int new_pic_height = 0;
             int new_pic_width = 0;
-            double scaling = 0;
+            double height = 0;
 
-            scaling = ((double)pic.Height / (double)pic.Width)*scale;
-            new_pic_height = (int)scaling;
-            new_pic_width = (int)scale;
+            height = ((double)pic.Height / (double)pic.Width)*width;
+            new_pic_height = (int)height;
+            new_pic_width = (int)width;
 
             Bitmap new_pic = new Bitmap(new_pic_width, new_pic_height);
             Graphics gr = Graphics.FromImage(new_pic);

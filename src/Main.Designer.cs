@@ -79,7 +79,7 @@ namespace MosariZer
             this.b_LoadProject = new System.Windows.Forms.Button();
             this.b_LoadTileDataBase = new System.Windows.Forms.Button();
             this.l_Project = new System.Windows.Forms.Label();
-            this.l_TileslnX = new System.Windows.Forms.Label();
+            this.l_TilesInX = new System.Windows.Forms.Label();
             this.b_SaveProject = new System.Windows.Forms.Button();
             this.gb_LoadInitialImage = new System.Windows.Forms.GroupBox();
             this.gb_LoadTiles = new System.Windows.Forms.GroupBox();
@@ -588,7 +588,7 @@ namespace MosariZer
             this.b_MANUAL.TabIndex = 34;
             this.b_MANUAL.Text = "Anleitung";
             this.b_MANUAL.UseVisualStyleBackColor = true;
-            this.b_MANUAL.Click += new System.EventHandler(this.b_about_Click);
+            this.b_MANUAL.Click += new System.EventHandler(this.b_manual_Click);
             // 
             // b_PrepareTiles
             // 
@@ -713,14 +713,14 @@ namespace MosariZer
             this.l_Project.TabIndex = 50;
             this.l_Project.Text = "Projekt";
             // 
-            // l_TileslnX
+            // l_TilesInX
             // 
-            this.l_TileslnX.AutoSize = true;
-            this.l_TileslnX.Location = new System.Drawing.Point(3, 9);
-            this.l_TileslnX.Name = "l_TileslnX";
-            this.l_TileslnX.Size = new System.Drawing.Size(67, 13);
-            this.l_TileslnX.TabIndex = 51;
-            this.l_TileslnX.Text = "Kacheln in X";
+            this.l_TilesInX.AutoSize = true;
+            this.l_TilesInX.Location = new System.Drawing.Point(3, 9);
+            this.l_TilesInX.Name = "l_TilesInX";
+            this.l_TilesInX.Size = new System.Drawing.Size(67, 13);
+            this.l_TilesInX.TabIndex = 51;
+            this.l_TilesInX.Text = "Kacheln in X";
             // 
             // b_SaveProject
             // 
@@ -763,7 +763,7 @@ namespace MosariZer
             this.gb_PrepareImageAndTiles.Controls.Add(this.b_PrepareTiles);
             this.gb_PrepareImageAndTiles.Controls.Add(this.n_ImageResolution);
             this.gb_PrepareImageAndTiles.Controls.Add(this.b_ChangeInitialResolution);
-            this.gb_PrepareImageAndTiles.Controls.Add(this.l_TileslnX);
+            this.gb_PrepareImageAndTiles.Controls.Add(this.l_TilesInX);
             this.gb_PrepareImageAndTiles.Controls.Add(this.l_TileResolution);
             this.gb_PrepareImageAndTiles.Controls.Add(this.n_TileResolution);
             this.gb_PrepareImageAndTiles.Location = new System.Drawing.Point(218, 399);
@@ -907,7 +907,7 @@ namespace MosariZer
         private System.Windows.Forms.Button b_LoadProject;
         private System.Windows.Forms.Button b_LoadTileDataBase;
         private System.Windows.Forms.Label l_Project;
-        private System.Windows.Forms.Label l_TileslnX;
+        private System.Windows.Forms.Label l_TilesInX;
         private System.Windows.Forms.Button b_SaveProject;
         private System.Windows.Forms.GroupBox gb_LoadInitialImage;
         private System.Windows.Forms.GroupBox gb_LoadTiles;

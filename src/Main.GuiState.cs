@@ -108,10 +108,10 @@ namespace MosariZer
                     this.b_AssembleMosaic.Enabled = false;
                     this.b_SaveMosaic.Enabled = false;
 
-                    bool gateA;
-                    if (this.files != null) gateA = !(this.files.Length > 0); else gateA = true;
+                    bool noTiles;
+                    if (this.files != null) noTiles = !(this.files.Length > 0); else noTiles = true;
 
-                    if (!gateA)
+                    if (!noTiles)
                     {
                         this.b_PrepareTiles.Enabled = true;
                         this.n_TileResolution.Enabled = true;
@@ -209,9 +209,9 @@ namespace MosariZer
                     if (p_db != null && p_db.Length>0 &&
                         B_modi != null)
                     {
-                        bool gate;
-                        if (this.B_mosa_pv != null) gate = false; else gate = true;
-                        if (!gate)
+                        bool noPreview;
+                        if (this.B_mosa_pv != null) noPreview = false; else noPreview = true;
+                        if (!noPreview)
                         {
                             this.b_SaveMosaic.Enabled = true;
                             this.l_B_mosa_uele_ch.Text = parameters[0].ToString();

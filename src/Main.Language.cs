@@ -61,7 +61,7 @@ namespace MosariZer
             this.gb_modi.Text = IFO.GetMessage(true,LangID,14,null);
             this.gb_mosa.Text = IFO.GetMessage(true,LangID,15,null);
             this.l_Project.Text = IFO.GetMessage(true, LangID, 20, null);
-            this.l_TileslnX.Text = IFO.GetMessage(true, LangID, 10, null);
+            this.l_TilesInX.Text = IFO.GetMessage(true, LangID, 10, null);
 
             // Bild
             this.l_B_orig.Text = IFO.GetMessage(true,LangID,16,null);

@@ -17,14 +17,14 @@ namespace MosariZer
             // Allg. Variablen
             StreamReader SR = null;
             string path = "", extension, filename;
-            string temppath;
+            string saved_gui_state;
 
             if (this.ofd_project.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
                     string line, parameter, value;
-                    temppath = string.Empty;
+                    saved_gui_state = string.Empty;
 
                     // Unzip
                     string newPath = this.ZIP.LoadFromArchive(this.ofd_project.FileName);
@@ -145,7 +145,7 @@ namespace MosariZer
                                                 break;
                                             case "GUI state":
                                                 if (!LoadOnlyTiles)
-                                                    temppath = value;
+                                                    saved_gui_state = value;
                                                 break;
                                             case "original name":
                                                 if (!LoadOnlyTiles)
@@ -345,7 +345,7 @@ namespace MosariZer
                     {
                         // The saved GUI state is taken over last, after the value changes of
                         // the loaded options have run their own states.
-                        this.gui_state = temppath;
+                        this.gui_state = saved_gui_state;
                         WriteInfoBox(
                             IFO.GetMessage(false, LangID, 33,
                                 new object[] { Path.GetFileNameWithoutExtension(this.ofd_project.FileName) }));

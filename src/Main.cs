@@ -106,7 +106,7 @@ namespace MosariZer
             frm_opt.set_AllowChanges();
         }
 
-        private void b_about_Click(object sender, EventArgs e)
+        private void b_manual_Click(object sender, EventArgs e)
         {
             frm_hlp.Show();
         }
@@ -197,18 +197,18 @@ namespace MosariZer
         {
             if (ofd_image.ShowDialog() == DialogResult.OK)
             {
-                bool fail = false;
+                bool allowed = false;
                 string filextension = Path.GetExtension(ofd_image.FileName);
                 string fullpath = ofd_image.FileName;
                 // The displayed name is the last segment after a backslash.
                 string[] fileparts = fullpath.Split('\\');
                 // Extensionslist durchlaufen und nach Übereinstimmung suchen
                 foreach (string extension in AllowedExtensions)
-                    fail = System.String.Equals(filextension, extension, StringComparison.CurrentCultureIgnoreCase) ? true : fail;
+                    allowed = System.String.Equals(filextension, extension, StringComparison.CurrentCultureIgnoreCase) ? true : allowed;
 
-                // fail ends up true when the extension matches an entry of AllowedExtensions,
+                // allowed ends up true when the extension matches an entry of AllowedExtensions,
                 // ignoring case. So this branch is the rejection case.
-                if (!fail)
+                if (!allowed)
                 {
                     WriteInfoBox(
                         IFO.GetMessage(false,LangID,4,new object[]{fileparts.Last(),filextension})
@@ -276,13 +276,13 @@ namespace MosariZer
                 for (int k = 0; k < files.Length; k++ )
                 {
                     string filext = Path.GetExtension(files[k]);
-                    bool fail = false;
+                    bool allowed = false;
                     foreach (string extension in AllowedExtensions)
                     {
-                        fail = System.String.Equals(filext, extension, StringComparison.CurrentCultureIgnoreCase) ?
-                            true : fail;
+                        allowed = System.String.Equals(filext, extension, StringComparison.CurrentCultureIgnoreCase) ?
+                            true : allowed;
                     }
-                    if (!fail)
+                    if (!allowed)
                     {
                         files[k] = null;
                     }
@@ -508,7 +508,7 @@ namespace MosariZer
             }
 
             // ----------------------
-            // Seriendruck
+            // Kachelzuordnung
             // ----------------------
 
             // Matrix anlegen, Faktoren aus den Optionen holen
@@ -535,7 +535,7 @@ namespace MosariZer
             // Einstellungen
             object[] par = new object[10];
             par = frm_opt.get_MosaikAssemblyOptions(false);
-            string seriendruck = (string)par[0];
+            string mosaikmode = (string)par[0];
             bool complex_fstart = (bool)par[1];
             bool AllowDuplicates = (bool)par[2];
             bool colorshift = (bool)par[3];
@@ -563,7 +563,7 @@ namespace MosariZer
                 ImageLockMode.ReadWrite,
                 B_modi.PixelFormat);
 
-            switch (seriendruck)
+            switch (mosaikmode)
             {
                 // allgemeiner Vergleich <complex>
                 case "complex":
@@ -1214,8 +1214,8 @@ namespace MosariZer
                 try
                 {
                     // Parameter ziehen
-                    object[] moasikass_options = frm_opt.get_MosaikAssemblyOptions(false);
-                    string[] moasikass_sterings = (string[])frm_opt.get_MosaikAssemblyOptions(true);
+                    object[] mosaikass_options = frm_opt.get_MosaikAssemblyOptions(false);
+                    string[] mosaikass_names = (string[])frm_opt.get_MosaikAssemblyOptions(true);
 
                     // Pfad anlegen -> reicht irgendein Pfad
                     string temporaryPath;
@@ -1292,8 +1292,8 @@ namespace MosariZer
                     SW.WriteLine("# options file");
                     // The option names and values arrays are paired by index and must have the
                     // same order.
-                    for (int k = 0; k < moasikass_sterings.Length; k++)
-                        SW.WriteLine(moasikass_sterings[k] + ": " + moasikass_options[k].ToString());
+                    for (int k = 0; k < mosaikass_names.Length; k++)
+                        SW.WriteLine(mosaikass_names[k] + ": " + mosaikass_options[k].ToString());
                     SW.WriteLine("image resolution: " + n_ImageResolution.Value);
                     SW.WriteLine("tile resolution: " + n_TileResolution.Value);
                     SW.Close();

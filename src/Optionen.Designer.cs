@@ -30,7 +30,7 @@ namespace MosariZer
             this.l_interpol = new System.Windows.Forms.Label();
             this.dd_interpol = new System.Windows.Forms.ComboBox();
             this.n_JpgQuality = new System.Windows.Forms.NumericUpDown();
-            this.l_JgpQuality = new System.Windows.Forms.Label();
+            this.l_JpgQuality = new System.Windows.Forms.Label();
             this.cb_LiveUpdate = new System.Windows.Forms.CheckBox();
             this.gb_mosaic = new System.Windows.Forms.GroupBox();
             this.l_Overlay = new System.Windows.Forms.Label();
@@ -160,7 +160,7 @@ namespace MosariZer
             this.gb_save.Controls.Add(this.l_interpol);
             this.gb_save.Controls.Add(this.dd_interpol);
             this.gb_save.Controls.Add(this.n_JpgQuality);
-            this.gb_save.Controls.Add(this.l_JgpQuality);
+            this.gb_save.Controls.Add(this.l_JpgQuality);
             this.gb_save.Controls.Add(this.cb_LiveUpdate);
             this.gb_save.Location = new System.Drawing.Point(12, 90);
             this.gb_save.Name = "gb_save";
@@ -221,14 +221,14 @@ namespace MosariZer
             0,
             0});
             // 
-            // l_JgpQuality
+            // l_JpgQuality
             // 
-            this.l_JgpQuality.AutoSize = true;
-            this.l_JgpQuality.Location = new System.Drawing.Point(6, 21);
-            this.l_JgpQuality.Name = "l_JgpQuality";
-            this.l_JgpQuality.Size = new System.Drawing.Size(102, 13);
-            this.l_JgpQuality.TabIndex = 0;
-            this.l_JgpQuality.Text = "JPG Qualität (1-100)";
+            this.l_JpgQuality.AutoSize = true;
+            this.l_JpgQuality.Location = new System.Drawing.Point(6, 21);
+            this.l_JpgQuality.Name = "l_JpgQuality";
+            this.l_JpgQuality.Size = new System.Drawing.Size(102, 13);
+            this.l_JpgQuality.TabIndex = 0;
+            this.l_JpgQuality.Text = "JPG Qualität (1-100)";
             // 
             // cb_LiveUpdate
             // 
@@ -552,7 +552,7 @@ namespace MosariZer
         private System.Windows.Forms.RadioButton rb_jpg;
         private System.Windows.Forms.GroupBox gb_save;
         private System.Windows.Forms.NumericUpDown n_JpgQuality;
-        private System.Windows.Forms.Label l_JgpQuality;
+        private System.Windows.Forms.Label l_JpgQuality;
         private System.Windows.Forms.GroupBox gb_mosaic;
         private System.Windows.Forms.RadioButton rb_MSimple;
         private System.Windows.Forms.RadioButton rb_MComplex;

@@ -280,7 +280,7 @@ namespace MosariZer
             // text is "Kachelorientierung korrigieren".
             this.cb_RotateTiles.Text = IFO.GetMessage(true, lid, 63);
 
-            this.l_JgpQuality.Text = IFO.GetMessage(true, lid, 65); // "JPG Qualität (1-100): ";
+            this.l_JpgQuality.Text = IFO.GetMessage(true, lid, 65); // "JPG Qualität (1-100): ";
             this.l_PotSize.Text = IFO.GetMessage(true, lid, 66); // "Listengröße:";
             this.l_MinDistance.Text = IFO.GetMessage(true, lid, 67); //"Abstand:";
             this.l_interpol.Text = IFO.GetMessage(true,lid, 68); // "Interpolation: ";

@@ -51,7 +51,7 @@ namespace MosariZer.Tests
             using (var m = new Main())
             {
                 var hlp = Ui.Get<Hilfe>(m, "frm_hlp");
-                Ui.Click(m, "b_about_Click");
+                Ui.Click(m, "b_manual_Click");
                 Assert.True(hlp.Visible);
                 Assert.Equal(Ui.Text('G', 1), hlp.Text);
                 Assert.Equal(Ui.Text('G', 42), Ui.Get<RichTextBox>(hlp, "richTextBox1").Text);
@@ -59,7 +59,7 @@ namespace MosariZer.Tests
                 hlp.Close();
                 Assert.False(hlp.Visible);
                 Assert.False(hlp.IsDisposed);
-                Ui.Click(m, "b_about_Click");
+                Ui.Click(m, "b_manual_Click");
                 Assert.True(hlp.Visible);
                 hlp.Hide();
             }
