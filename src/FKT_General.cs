@@ -33,7 +33,7 @@ namespace MosariZer
         public int[] SortArray(int[] array, int[] SortAsArray, Boolean BigToSmall)
         {
             int[] new_array = new int[array.Length];
-            int max = (int)array.Max();
+            int max = array.Max();
             int arrIdx;
             int[] ResultsArray = new int[array.Length];
 
@@ -50,7 +50,7 @@ namespace MosariZer
                 for (int i = 0; i < array.Length; i++)
                 {
                     new_array[i] = array.Max();
-                    arrIdx = Array.IndexOf(array, (int)array.Max());
+                    arrIdx = Array.IndexOf(array, array.Max());
                     // -1 marks a used entry, so descending order assumes all values are at least
                     // 0.
                     array[arrIdx] = -1;
@@ -63,7 +63,7 @@ namespace MosariZer
                 for (int i = 0; i < array.Length; i++)
                 {
                     new_array[i] = array.Min();
-                    arrIdx = Array.IndexOf(array, (int)array.Min());
+                    arrIdx = Array.IndexOf(array, array.Min());
                     // max marks a used entry; it can equal a real maximum, but Min still picks
                     // unused smaller values first.
                     array[arrIdx] = max;

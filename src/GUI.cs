@@ -24,7 +24,7 @@ namespace MosariZer
 		{
 			#region declarations
 			string temp;
-			string[] array, texts, more;
+			string[] array, texts;
 			char delim = '#';
 			char delim2 = ';';
 			StreamReader sr = null;

@@ -97,8 +97,6 @@ namespace MosariZer
 
             long fi_size;
 
-            int cnt = 0;
-
             FileStream tmpFile = null;
             FileStream inFile = new FileStream(tmpName, FileMode.Open, FileAccess.Read);
 
@@ -123,7 +121,6 @@ namespace MosariZer
                     tmpFile = new FileStream(filename1, FileMode.Create, FileAccess.Write, FileShare.Delete);
                     tmpFile.Write(bytesIn, 0, bytesIn.Length);
                     tmpFile.Close();
-                    cnt++;
                 }
             }
             finally
@@ -193,7 +190,7 @@ namespace MosariZer
             string thisLine = "";
             byte[] barr = new Byte[4096];
             byte tb = 0;
-            byte newline = (byte)10;
+            byte newline = 10;
             int i = 0;
             while (tb != newline)
             {

@@ -55,7 +55,7 @@ namespace MosariZer
         /// </summary>
         public unsafe Color GetPixelColor(BitmapData bmpData, int x, int y)
         {
-            byte* location = (byte*)((byte*)(void*)bmpData.Scan0 + y * bmpData.Stride + x * GetBytesPerPixel(bmpData.PixelFormat));
+            byte* location = (byte*)(void*)bmpData.Scan0 + y * bmpData.Stride + x * GetBytesPerPixel(bmpData.PixelFormat);
             Color c = Color.FromArgb(*(location + 2), *(location + 1), *(location));
 
             return c;
@@ -108,7 +108,7 @@ namespace MosariZer
 
             for (int y = 0; y < bmpData.Height; y++)
             {
-                byte* rowPtrW = (byte*)((byte*)(void*)bmpData.Scan0 + y * bmpData.Stride);
+                byte* rowPtrW = (byte*)(void*)bmpData.Scan0 + y * bmpData.Stride;
                 for (int x = 0; x < bmpData.Width; x++)
                 {
                     for (int i = 0; i < bytesize; i++)
@@ -134,7 +134,7 @@ namespace MosariZer
 
                         else
                         {
-                            *(rowPtrW + x * bytesize + i) = (byte)255;
+                            *(rowPtrW + x * bytesize + i) = 255;
                         }
                     }
                 }
@@ -159,7 +159,7 @@ namespace MosariZer
             int bytesize = GetBytesPerPixel(bmpData.PixelFormat);
             for (int y = 0; y < bmpData.Height; y++)
             {
-                byte* rowPtrW = (byte*)((byte*)(void*)bmpData.Scan0 + y * bmpData.Stride);
+                byte* rowPtrW = (byte*)(void*)bmpData.Scan0 + y * bmpData.Stride;
                 for (int x = 0; x < bmpData.Width; x++)
                 {
                     for (int i = 0; i < bytesize; i++)
@@ -216,9 +216,6 @@ namespace MosariZer
         {
             int[] col_arr = new int[c_db.Length];
             int col_closest_idx = 0;
-
-            for (int i = 0; i < c_db.Length; i++)
-                col_arr[i] = 256 * 3 * 256;
 
             for (int i = 0; i < c_db.Length; i++)
             {
@@ -291,8 +288,6 @@ namespace MosariZer
         {
             if (pic != null)
             {
-                int Height = pic.Height;
-                int Width = pic.Width;
                 HashSet<Color> ColorList = new HashSet<Color>();
 
                 Rectangle rect = new Rectangle(0, 0, pic.Width, pic.Height);
@@ -302,7 +297,7 @@ namespace MosariZer
                 int bytesize = GetBytesPerPixel(bmpData.PixelFormat);
                 for (int y = 0; y < bmpData.Height; y++)
                 {
-                    byte* rowPtrW = (byte*)((byte*)(void*)bmpData.Scan0 + y * bmpData.Stride);
+                    byte* rowPtrW = (byte*)(void*)bmpData.Scan0 + y * bmpData.Stride;
                     for (int x = 0; x < bmpData.Width; x++)
                     {
                         ColorList.Add(Color.FromArgb(*(rowPtrW + x * bytesize + 2),
@@ -362,13 +357,13 @@ namespace MosariZer
         public unsafe void SetPixelColor(BitmapData bmpData, int x, int y, Color PixelColor)
         {
             int bytesize = GetBytesPerPixel(bmpData.PixelFormat);
-            byte* location = (byte*)((byte*)(void*)bmpData.Scan0 + y * bmpData.Stride + x * bytesize);
+            byte* location = (byte*)(void*)bmpData.Scan0 + y * bmpData.Stride + x * bytesize;
             *(location + 2) = PixelColor.R;
             *(location + 1) = PixelColor.G;
             *location = PixelColor.B;
             if (bytesize == 4)
             {
-                *(location + 3) = (byte)255;
+                *(location + 3) = 255;
             }
         }
 

@@ -133,7 +133,7 @@ namespace MosariZer
             BITMAPFILEHEADER.bfReserved2 = 0;
             // Fixed offset: the pixel data starts right after the 14 + 40 header bytes written by
             // this method.
-            BITMAPFILEHEADER.bfOffBits = 54;  
+            BITMAPFILEHEADER.bfOffBits = lCBMFINFO;  
 
             //
             // infoheader

@@ -59,23 +59,19 @@ namespace MosariZer
 		{
 			if(ofd_AddFile.ShowDialog() == DialogResult.OK)
 			{
-				string file;
 				string extension;
 				bool valid;
-				string ext;
     			string[] array;
-				foreach(string s in ofd_AddFile.FileNames)
+				foreach(string file in ofd_AddFile.FileNames)
 				{
-					file = s;
 					// GetExtension includes the leading dot, so entries from ExtensionListCallBack
 					// must include it too, e.g. ".jpg". The comparison ignores case under the
 					// current culture.
 					extension = Path.GetExtension( file );
 					valid = false;
 					
-					foreach(string x in ExtensionListCallBack())
+					foreach(string ext in ExtensionListCallBack())
 		    		{
-		    			ext = x;
 		    			valid |= string.Equals( extension, ext, StringComparison.CurrentCultureIgnoreCase );
 		    		}
 		    		// The last part after the backslash is the bare file name used in message 22.

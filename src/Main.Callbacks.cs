@@ -84,8 +84,7 @@ namespace MosariZer
             }
             else
             {
-                Bitmap[] tempBMP = null;
-                return tempBMP;
+                return null;
             }
         }
         #endregion

@@ -20,8 +20,7 @@ namespace MosariZer
             int maxwert = 32768;
 
             // Einstellungen
-            object[] par = new object[13];
-            par = frm_opt.get_MosaikAssemblyOptions(false);
+            object[] par = frm_opt.get_MosaikAssemblyOptions(false);
             bool errTextShow = (bool)par[1];
 
             // gui_state-Merker

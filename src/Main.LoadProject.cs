@@ -324,10 +324,10 @@ namespace MosariZer
                                         {
                                             case "image resolution":
                                                 if (!LoadOnlyTiles)
-                                                    n_ImageResolution.Value = (decimal)Convert.ToInt32(value);
+                                                    n_ImageResolution.Value = Convert.ToInt32(value);
                                                 break;
                                             case "tile resolution":
-                                                n_TileResolution.Value = (decimal)Convert.ToInt32(value);
+                                                n_TileResolution.Value = Convert.ToInt32(value);
                                                 break;
                                             default:
                                                 if (!LoadOnlyTiles)

@@ -342,7 +342,7 @@ namespace MosariZer
                 // Orginalbild in der Auflösung anpassen
                 B_modi = IMG.ResizeImage(
                     B_orig, 
-                    (double)System.Convert.ToDouble(n_ImageResolution.Value), 
+                    System.Convert.ToDouble(n_ImageResolution.Value), 
                     scaling);
             
                 // Bild anzeigen
@@ -366,7 +366,6 @@ namespace MosariZer
             string scaling = (string)par[13];
             Random rnd = new Random();
             bool square = (bool)par[2];
-            bool pruneparts = (bool)par[21];
 
             // initialisiere Progressbar
             this.pb1.Maximum = files.Length;
@@ -456,7 +455,7 @@ namespace MosariZer
                     // Verkleinerung auf die voreingestellte Auflösung und abspeichern
                     p_db[k] = IMG.ResizeImage(
                         p_tmp,
-                        (double)Convert.ToDouble(n_TileResolution.Value),
+                        Convert.ToDouble(n_TileResolution.Value),
                         scaling
                     );
 
@@ -533,15 +532,12 @@ namespace MosariZer
                 }
             }
             // Einstellungen
-            object[] par = new object[10];
-            par = frm_opt.get_MosaikAssemblyOptions(false);
+            object[] par = frm_opt.get_MosaikAssemblyOptions(false);
             string mosaikmode = (string)par[0];
             bool complex_fstart = (bool)par[1];
-            bool AllowDuplicates = (bool)par[2];
             bool colorshift = (bool)par[3];
             bool onlybrightness = (bool)par[4];
             int th = (int)par[5];
-            bool pruneparts = (bool)par[6];
             string conflstrat = (string)par[7];
             int dist = (int)par[8];
             int randomlevel = (int)par[9];
@@ -878,14 +874,6 @@ namespace MosariZer
                 // Platzhalter
                 int oh = B_modi.Height;
                 int ow = B_modi.Width;
-                int nh = 0, nw = 0;
-                if (p_db[0] != null)
-                {
-                    // Tile size is taken from the first tile's width and assumed square for all
-                    // tiles.
-                    nh = p_db[0].Width;
-                    nw = nh;
-                }
 
                 Rectangle MosaRect = new Rectangle(0, 0, ow, oh);
 
@@ -968,7 +956,6 @@ namespace MosariZer
             bool overlay = (bool)par[10];
             float alpha = (int)par[11];
             bool silent = (bool)par[12];
-            string scaling = (string)par[13];
             int jq = (int)par[14];
 
             // Mosaik speichern
@@ -1129,16 +1116,13 @@ namespace MosariZer
 
                                     //Locken
                                     Rectangle rectL1 = new Rectangle(0, 0, B_zeil.Width, B_zeil.Height);
-                                    Rectangle rectL2 = new Rectangle(0, 0, B_lay.Width, B_lay.Height); ;
+                                    Rectangle rectL2 = new Rectangle(0, 0, B_lay.Width, B_lay.Height);
                                     // The scaled slice can come out a row shorter than the strip:
                                     // only the rows that both hold are blended.
                                     rectL1.Intersect(rectL2);
-                                    BitmapData LOCK01 = new BitmapData();
-                                    BitmapData LOCK02 = new BitmapData();
-
-                                    LOCK01 = B_zeil.LockBits(rectL1,
+                                    BitmapData LOCK01 = B_zeil.LockBits(rectL1,
                                         ImageLockMode.ReadWrite, B_zeil.PixelFormat);
-                                    LOCK02 = B_lay.LockBits(rectL1,
+                                    BitmapData LOCK02 = B_lay.LockBits(rectL1,
                                         ImageLockMode.ReadWrite, B_lay.PixelFormat);
 
                                     IMG.BlendAlpha(LOCK01, LOCK02, alpha / 100);
@@ -1151,8 +1135,7 @@ namespace MosariZer
                                 }
 
                                 Rectangle rectL = new Rectangle(0, 0, B_zeil.Width, B_zeil.Height);
-                                BitmapData B_Line01 = new BitmapData();
-                                B_Line01 = B_zeil.LockBits(rectL,
+                                BitmapData B_Line01 = B_zeil.LockBits(rectL,
                                     ImageLockMode.ReadWrite, B_zeil.PixelFormat);
 
                                 byte* ptr = (byte*)(void*)B_Line01.Scan0;

@@ -179,22 +179,22 @@ namespace MosariZer
             if (rb_MComplex.Checked) O_returner[0] = "complex"; else O_returner[0] = "simple";
 
             // 02) UseAllTiles (cb_UseAllTiles.Checked;             true
-            O_returner[1] = (bool)cb_UseAllTiles.Checked;
+            O_returner[1] = cb_UseAllTiles.Checked;
 
             //  03) RandomTileOffset (cb_RandomTileOffset.Checked;   false
-            O_returner[2] = (bool)cb_RandomTileOffset.Checked;
+            O_returner[2] = cb_RandomTileOffset.Checked;
 
             // 04) AdjustColors (cb_AdjustColors.Checked;           true
-            O_returner[3] = (bool)cb_AdjustColors.Checked;
+            O_returner[3] = cb_AdjustColors.Checked;
 
             //  05) OnlyBrightness (cb_OnlyBrightness.Checked;       false
-            O_returner[4] = (bool)cb_OnlyBrightness.Checked;
+            O_returner[4] = cb_OnlyBrightness.Checked;
 
             // 06) AdjustColorsValue (n_AdjustColors.Value;         100
             O_returner[5] = (int)n_AdjustColors.Value;
 
             // 07) LiveUpdate (cb_LiveUpdate.Checked;               false
-            O_returner[6] = (bool)cb_LiveUpdate.Checked;
+            O_returner[6] = cb_LiveUpdate.Checked;
 
             // 08) PlacingMode: (rb_BestColorMatch.Checked:         RandomTiles
             //            rb_RandomTile.Checked:  RandomTiles
@@ -212,13 +212,13 @@ namespace MosariZer
             O_returner[9] = (int)n_PotSize.Value;
 
             // 19) Overlay (cb_Overlay.Checked;                     true
-            O_returner[10] = (bool)cb_Overlay.Checked;
+            O_returner[10] = cb_Overlay.Checked;
 
             // 20) OverlayProzent (n_Overlay.Value;                 80
             O_returner[11] = (int)n_Overlay.Value;
 
             // 11) VeryHighRes (cb_VeryHighRes.Checked;             true
-            O_returner[12] = (bool)cb_VeryHighRes.Checked;
+            O_returner[12] = cb_VeryHighRes.Checked;
 
             // 12) Interpolation: (dd_interpol.SelectedItem.ToString: bilinear,
             //            bicubic,
@@ -230,25 +230,25 @@ namespace MosariZer
             O_returner[14] = (int)n_JpgQuality.Value;
 
             // 14) IncludeSubdirectories (cb_IncludeSubdirectories.Checked; true!
-            O_returner[15] = (bool)cb_IncludeSubdirectories.Checked;
+            O_returner[15] = cb_IncludeSubdirectories.Checked;
 
             // 15) JpgExt (rb_jpg.Checked;                          false
-            O_returner[16] = (bool)rb_jpg.Checked;
+            O_returner[16] = rb_jpg.Checked;
 
             // 16) PngExt (rb_png.Checked;                          false
-            O_returner[17] = (bool)rb_png.Checked;
+            O_returner[17] = rb_png.Checked;
 
             // 17) BmpExt (rb_bmp.Checked;                          false
-            O_returner[18] = (bool)rb_bmp.Checked;
+            O_returner[18] = rb_bmp.Checked;
 
             // 18)  AllExt (rb_all.Checked;                          true
-            O_returner[19] = (bool)rb_all.Checked;
+            O_returner[19] = rb_all.Checked;
 
             // 21) AddRandomization (cb_AddRandomization.Checked;   false
-            O_returner[20] = (bool)cb_AddRandomization.Checked;
+            O_returner[20] = cb_AddRandomization.Checked;
 
             // 22) RotateTiles (cb_RotateTiles.Checked;             true
-            O_returner[21] = (bool)cb_RotateTiles.Checked;
+            O_returner[21] = cb_RotateTiles.Checked;
 
             // Rückgabewerte abliefern
             if (ReturnOnlyNames)
