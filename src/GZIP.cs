@@ -74,7 +74,7 @@ namespace MosariZer
         /// </summary>
         public string LoadFromArchive(string filename)
         {
-            FileInfo fi2 = new FileInfo(filename);
+            FileInfo fi = new FileInfo(filename);
             string tmpName = string.Empty;
 
             do
@@ -87,13 +87,13 @@ namespace MosariZer
             Directory.CreateDirectory(Path.GetDirectoryName(tmpName));
             string unpackDir = Path.GetDirectoryName(tmpName);
 
-            DecompressFile(fi2, tmpName);
+            DecompressFile(fi, tmpName);
 
             byte[] bytesIn;
 
             string fileHeader;
 
-            string filename1;
+            string entryPath;
 
             long fi_size;
 
@@ -113,12 +113,12 @@ namespace MosariZer
 
                     // Splits at the last comma so file names may contain commas. Names that resolve
                     // outside the folder are rejected.
-                    filename1 = GetEntryPath(Path.GetDirectoryName(tmpName), fileHeader.Substring(0, fileHeader.LastIndexOf(",")));
+                    entryPath = GetEntryPath(Path.GetDirectoryName(tmpName), fileHeader.Substring(0, fileHeader.LastIndexOf(",")));
                     // Sizes are parsed as Int32, so entries over 2 GB fail here.
                     fi_size = Convert.ToInt32(fileHeader.Substring(fileHeader.LastIndexOf(",") + 1, (fileHeader.Length - fileHeader.LastIndexOf(",") - 1)));
                     bytesIn = new byte[fi_size];
                     inFile.Read(bytesIn, 0, (int)fi_size);
-                    tmpFile = new FileStream(filename1, FileMode.Create, FileAccess.Write, FileShare.Delete);
+                    tmpFile = new FileStream(entryPath, FileMode.Create, FileAccess.Write, FileShare.Delete);
                     tmpFile.Write(bytesIn, 0, bytesIn.Length);
                     tmpFile.Close();
                 }

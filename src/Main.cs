@@ -245,15 +245,15 @@ namespace MosariZer
             if (fbd_elements.ShowDialog() == DialogResult.OK)
             {
                 object[] par = frm_opt.get_MosaikAssemblyOptions(false);
-                string[] spath = { "*.jpg", "*.png", "*.bmp", "*.*" };
-                bool[] swish = { (bool)par[16], (bool)par[17], (bool)par[18], (bool)par[19] };
+                string[] patterns = { "*.jpg", "*.png", "*.bmp", "*.*" };
+                bool[] ticked = { (bool)par[16], (bool)par[17], (bool)par[18], (bool)par[19] };
                 bool B_subdir = (bool)par[15];
-                string Srch = spath[3];
+                string Srch = patterns[3];
 
                 // The last ticked of the first three type options sets the pattern, otherwise
                 // "*.*" is used. Example: jpg and png ticked gives "*.png".
                 for (int k = 0; k < 3; k++)
-                    Srch = swish[k] ? spath[k] : Srch;
+                    Srch = ticked[k] ? patterns[k] : Srch;
 
                 System.Diagnostics.Debug.WriteLineIf(
                     B_diagn,
@@ -635,7 +635,7 @@ namespace MosariZer
 
                         // RandomTiles picks among the randomlevel best-matching tiles per pixel.
                         // plusmatrix holds 0..randomlevel-1, and 0 is the best match. randomlevel
-                        // must be at least 1 or temp_str cannot be indexed.
+                        // must be at least 1 or temp_best cannot be indexed.
                         case "RandomTiles":
                             Random rnd = new Random();
                             int[,] plusmatrix = new int[B_modi.Width, B_modi.Height];
@@ -657,11 +657,11 @@ namespace MosariZer
                                         // Damit bei einem Ausweichtreffer kein unerwarteter auftritt,
                                         // werden Stück für Stück die x besten Kacheln abgeklappert
                                         // die beste Kachel ist dabei der Wert 0 in plusmatrix
-                                        int[] temp_str = new int[randomlevel];
+                                        int[] temp_best = new int[randomlevel];
                                         for (int m = 0; m < randomlevel; m++)
-                                            temp_str[m] = IMG.FindClosestColorTile(temp_c, m, c_db);
+                                            temp_best[m] = IMG.FindClosestColorTile(temp_c, m, c_db);
 
-                                        M_map[k, l] = temp_str[plusmatrix[k, l]];
+                                        M_map[k, l] = temp_best[plusmatrix[k, l]];
                                     }
                                 }
                                 // Progressbar
@@ -765,7 +765,7 @@ namespace MosariZer
 
             // Mosaikgröße festlegen x* skaliert
             int m_width = (int)(B_modi.Width * n_TileResolution.Value);
-            int m_heigh = (int)(B_modi.Height * n_TileResolution.Value);
+            int m_height = (int)(B_modi.Height * n_TileResolution.Value);
 
             // Table with unique Tiles
             HashSet<int> PlacedTiles = new HashSet<int>();
@@ -793,7 +793,7 @@ namespace MosariZer
                 BitmapData B_lock02 = null;
                 try
                 {
-                    B_mosa = new Bitmap(m_width, m_heigh);
+                    B_mosa = new Bitmap(m_width, m_height);
                     g = Graphics.FromImage(B_mosa);
                     B_mosa_pv = new Bitmap(B_modi.Width, B_modi.Height);
                     Rectangle rect_pv = new Rectangle(0, 0,
@@ -1029,15 +1029,15 @@ namespace MosariZer
 
             //Vorbereitung, um das Bild horizontal zu teilen
             int m_length = B_modi.Width;
-            int m_heigh = B_modi.Height;
-            int p_width = 0, p_heigh = 0;
+            int m_height = B_modi.Height;
+            int p_width = 0, p_height = 0;
 
             if (p_db[0] != null)
             {
                 p_width = p_db[0].Width;
-                p_heigh = p_width;
+                p_height = p_width;
             }
-            Bitmap B_zeil = new Bitmap(m_length * p_width, p_heigh);
+            Bitmap B_zeil = new Bitmap(m_length * p_width, p_height);
             Graphics g = Graphics.FromImage(B_zeil);
             Rectangle recttmp;
 
@@ -1052,7 +1052,7 @@ namespace MosariZer
 
             // Progressbar
             pb1.Value = 0;
-            pb1.Maximum = m_heigh;
+            pb1.Maximum = m_height;
 
             if ((B_modi != null && p_db[0] != null) &&
                 (M_map != null))
@@ -1060,17 +1060,17 @@ namespace MosariZer
                 // um das Bild aufzuteilen
                 int p_x, p_y;
                 p_x = p_width;
-                p_y = p_heigh;
+                p_y = p_height;
 
                 switch (Path.GetExtension(SaveFileAs).ToLowerInvariant())
                 {
                     case ".bmp":
                         using (BinaryWriter writer = new BinaryWriter(File.Open(SaveFileAs, FileMode.Create)))
                         {
-                            // The header is built for width p_x*m_length and height p_x*m_heigh,
+                            // The header is built for width p_x*m_length and height p_x*m_height,
                             // which is exactly the pixel data written below.
-                            writer.Write(bh.BitmapHeader((p_x * m_length), (p_x * m_heigh)));
-                            for (int y = 0; y < m_heigh; y++)
+                            writer.Write(bh.BitmapHeader((p_x * m_length), (p_x * m_height)));
+                            for (int y = 0; y < m_height; y++)
                             {
                                 for (int x = 0; x < m_length; x++)
                                 {
@@ -1096,14 +1096,14 @@ namespace MosariZer
                                     // row. Its height is rounded up, e.g. 3000 source rows over
                                     // 100 map rows gives 30. It is then scaled to the strip width
                                     // before blending.
-                                    int B_lay_heigh = (int)Math.Ceiling(((float)B_orig.Height / (float)m_heigh));
-                                    B_lay = new Bitmap(B_orig.Width, B_lay_heigh);
+                                    int B_lay_height = (int)Math.Ceiling(((float)B_orig.Height / (float)m_height));
+                                    B_lay = new Bitmap(B_orig.Width, B_lay_height);
                                     Graphics g_l = Graphics.FromImage(B_lay);
                                     Rectangle rectTMP = new Rectangle(0,
-                                        (int)(((float)y / (float)m_heigh) * B_orig.Height),
-                                        B_orig.Width, B_lay_heigh);
+                                        (int)(((float)y / (float)m_height) * B_orig.Height),
+                                        B_orig.Width, B_lay_height);
 
-                                    Rectangle recttmp01 = new Rectangle(0, 0, B_orig.Width, B_lay_heigh);
+                                    Rectangle recttmp01 = new Rectangle(0, 0, B_orig.Width, B_lay_height);
                                     g_l.DrawImage(B_orig, recttmp01,
                                         rectTMP, GraphicsUnit.Pixel);
 
@@ -1286,8 +1286,8 @@ namespace MosariZer
                     {
                         SW = new StreamWriter(temporaryPath + projectfile + ".fil");
                         SW.WriteLine("# filelist file");
-                        foreach (string test in files)
-                            SW.WriteLine(test);
+                        foreach (string file in files)
+                            SW.WriteLine(file);
                         SW.Close();
                     }
 
